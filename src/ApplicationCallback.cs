@@ -275,14 +275,14 @@ public class ApplicationCallback : ServiceClient.ApplicationService.IApplication
 
 		public virtual void OnUpdateMachineComplete([MarshalAs(UnmanagedType.U1)] bool result)
 		{
-			this.isUpdateMachineComplete = true;
 			this.updateMachineResult = result;
+			this.isUpdateMachineComplete = true;
 		}
 
 		public virtual void OnSaveMachineComplete([MarshalAs(UnmanagedType.U1)] bool result)
 		{
-			this.isSaveMachineComplete = true;
 			this.saveMachineResult = result;
+			this.isSaveMachineComplete = true;
 		}
 
 		/// <summary>
@@ -307,8 +307,8 @@ public class ApplicationCallback : ServiceClient.ApplicationService.IApplication
 		/// </summary>
 		public virtual void OnOpenIOFComplete([MarshalAs(UnmanagedType.U1)] bool result)
 		{
-			this.isOpenIOFComplete = true;
 			this.isIOFOpen = result;
+			this.isOpenIOFComplete = true;
 		}
 
 		public virtual void RunHeartbeat()

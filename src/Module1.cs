@@ -9,6 +9,9 @@ using ServiceClient.ApplicationService;
 #pragma warning disable 1571
 internal unsafe partial class Module1
 {
+  internal static bool RegisterOnAssemblyResolve = true;
+  internal static bool IsInitialized;
+  internal static ApplicationClientManager<ApplicationCallback> ClientManager;
   internal static ApplicationCallback ApplicationCallback_Create(System.Action shutdownApplicationClient)
   {
     return new ApplicationCallback(shutdownApplicationClient);
@@ -46,6 +49,31 @@ internal unsafe partial class Module1
     client = null;
     GetClientFromFactory(GetApplicationClientManagerFactory(), ref manager, ref client, ref action, false);
     return client;
+  }
+  // The factory gives the module's one manager, made on first use.
+  internal static Func<ApplicationClientManager<ApplicationCallback>> GetApplicationClientManagerFactory()
+  {
+    return () =>
+    {
+      if (ClientManager == null)
+      {
+        ClientManager = new ApplicationClientManager<ApplicationCallback>(ApplicationCallback_Create);
+      }
+      return ClientManager;
+    };
+  }
+  internal static void GetClientFromFactory(Func<ApplicationClientManager<ApplicationCallback>> factory, ref ApplicationClientManager<ApplicationCallback> manager, ref ApplicationClient client, ref PostAction action, bool unused)
+  {
+    manager = factory();
+    client = manager.Client;
+  }
+  internal static void UninitializeInterops()
+  {
+    if (ClientManager != null)
+    {
+      ClientManager.Dispose();
+      ClientManager = null;
+    }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static bool Begin_UpdateMachineForMigration(ApplicationClient application, ApplicationCallback callback, string migrationPathFrom, string migrationPathTo, Dictionary<MastercamFileType, string> mastercamFilePathOverrides)
@@ -159,10 +187,12 @@ internal unsafe partial class Module1
   internal static void Initialize()
   {
     RegisterResolveOnAssemblyResolve();
+    IsInitialized = true;
   }
   internal static void Uninitialize()
   {
     UninitializeInterops();
+    IsInitialized = false;
     AppDomain currentDomain;
     ResolveEventHandler value;
     currentDomain = AppDomain.CurrentDomain;
