@@ -29,12 +29,12 @@ internal unsafe partial class Module1
       // The current link is broken before opening the new file.
       application.BreakIOFLinkToMastercam();
       application.OpenIOF(iofFilePath, allowSavingDataToPartFile);
-      if (((ClientBase<IApplication>)application).State == CommunicationState.Opened)
+      if (application.State == CommunicationState.Opened)
       {
         // Busy-waits without sleeping; exits when the callback reports completion, a cancel is
         // pending, or the channel leaves the Opened state, so a dropped link cannot hang this
         // loop.
-        while (!callback.IsOpenIOFComplete && !GetCancelPending() && ((ClientBase<IApplication>)application).State == CommunicationState.Opened)
+        while (!callback.IsOpenIOFComplete && !GetCancelPending() && application.State == CommunicationState.Opened)
         {
         }
       }
@@ -42,11 +42,9 @@ internal unsafe partial class Module1
   }
   internal static ApplicationClient ApplicationClientManager_GetClient()
   {
-    ApplicationClient client;
-    ApplicationClientManager<ApplicationCallback> manager;
+    ApplicationClient client = null;
+    ApplicationClientManager<ApplicationCallback> manager = null;
     PostAction action = default(PostAction);
-    manager = null;
-    client = null;
     GetClientFromFactory(GetApplicationClientManagerFactory(), ref manager, ref client, ref action, false);
     return client;
   }
@@ -83,7 +81,7 @@ internal unsafe partial class Module1
     application.UpdateMachineForMigration(migrationPathFrom, migrationPathTo, mastercamFilePathOverrides);
     // Spins until the callback marks completion or the channel is no longer Opened; if the link
     // drops, the result still holds the false set above.
-    while (((ClientBase<IApplication>)application).State == CommunicationState.Opened && !callback.IsUpdateMachineComplete)
+    while (application.State == CommunicationState.Opened && !callback.IsUpdateMachineComplete)
     {
       if (GetCancelPending())
       {
@@ -104,7 +102,7 @@ internal unsafe partial class Module1
       callback.IsSaveMachineComplete = false;
       callback.SaveMachineResult = false;
       application.SaveMachineForMigration(saveAction, machineFilePath);
-      while (((ClientBase<IApplication>)application).State == CommunicationState.Opened && !callback.IsSaveMachineComplete)
+      while (application.State == CommunicationState.Opened && !callback.IsSaveMachineComplete)
       {
         if (GetCancelPending())
         {
@@ -117,19 +115,15 @@ internal unsafe partial class Module1
   }
   internal static Assembly CurrentDomain_OnAssemblyResolve(object sender, ResolveEventArgs args)
   {
-    string location;
-    Assembly executingAssembly;
     try
     {
-      executingAssembly = Assembly.GetExecutingAssembly();
+      Assembly executingAssembly = Assembly.GetExecutingAssembly();
       // Only loads requested by this assembly are resolved here, from its own folder as "<simple
       // name>.dll"; other requests return null so the default probing continues.
       if (executingAssembly != null && executingAssembly == args.RequestingAssembly)
       {
-        AssemblyName name;
-        name = new AssemblyName(args.Name);
-        location = Path.Combine(Path.GetDirectoryName(executingAssembly.Location), name.Name);
-        location = string.Concat(location, ".dll");
+        AssemblyName name = new AssemblyName(args.Name);
+        string location = Path.Combine(Path.GetDirectoryName(executingAssembly.Location), name.Name) + ".dll";
         if (File.Exists(location))
         {
           return Assembly.LoadFrom(location);
@@ -148,11 +142,7 @@ internal unsafe partial class Module1
   {
     if (RegisterOnAssemblyResolve)
     {
-      AppDomain currentDomain;
-      ResolveEventHandler value;
-      currentDomain = AppDomain.CurrentDomain;
-      value = new ResolveEventHandler(CurrentDomain_OnAssemblyResolve);
-      currentDomain.AssemblyResolve += value;
+      AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_OnAssemblyResolve;
     }
     // Cleared after the first call, so repeated Initialize calls attach the handler at most once.
     RegisterOnAssemblyResolve = false;
@@ -193,22 +183,16 @@ internal unsafe partial class Module1
   {
     UninitializeInterops();
     IsInitialized = false;
-    AppDomain currentDomain;
-    ResolveEventHandler value;
-    currentDomain = AppDomain.CurrentDomain;
     // Removal works with a new delegate because delegates to the same static method compare equal.
-    value = new ResolveEventHandler(CurrentDomain_OnAssemblyResolve);
-    currentDomain.AssemblyResolve -= value;
+    AppDomain.CurrentDomain.AssemblyResolve -= CurrentDomain_OnAssemblyResolve;
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static bool GetAllowReplaceMachine()
   {
-    bool result;
-    result = false;
+    bool result = false;
     try
     {
-      ApplicationClient applicationClient;
-      applicationClient = ApplicationClientManager_GetClient();
+      ApplicationClient applicationClient = ApplicationClientManager_GetClient();
       // A missing client yields false rather than an exception.
       result = applicationClient != null;
       if (result)
@@ -226,12 +210,10 @@ internal unsafe partial class Module1
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static bool GetSuppressReplaceMachineWarning()
   {
-    bool result;
-    result = false;
+    bool result = false;
     try
     {
-      ApplicationClient applicationClient;
-      applicationClient = ApplicationClientManager_GetClient();
+      ApplicationClient applicationClient = ApplicationClientManager_GetClient();
       result = applicationClient != null;
       if (result)
       {
